@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Data;
 using DevExpress.XtraEditors;
 
 namespace Cynero.VELTEVIK.SISCOM
@@ -260,7 +259,7 @@ namespace Cynero.VELTEVIK.SISCOM
             bcs.OnDataRecieved += new DataRecievedEventHandler(broadcastSocket_OnDataRecieved);
 
             udps = new UdpServerSocket();
-            udps.SetPort("55954", "255.255.255.255", lstLog);
+            udps.SetPort("55954", System.Configuration.ConfigurationManager.AppSettings["BroadcastAddress"], lstLog);
             udps.Open();
             bsSWIP.DataSource = m_SWIPDevices.Items;
             udps.OnDataRecieved += new UdpServerSocket.DataRecievedEventHandler(UDPSocket_OnDataRecieved);
@@ -332,8 +331,7 @@ namespace Cynero.VELTEVIK.SISCOM
                         // update the entry
 
                         tmp.IpAddress = find.IpAddress;
-                        // The gateway is not copied here, so an existing row keeps the gateway
-                        // from its first reply.
+                        tmp.Gateway = find.Gateway;
                         tmp.SubnetMask = find.SubnetMask;
                         tmp.Model= find.Model;
                         tmp.Kernel= find.Kernel;

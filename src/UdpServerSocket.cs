@@ -804,7 +804,7 @@ namespace Cynero.VELTEVIK.SISCOM
 			ats.xid = (uint)this.ipPortNo;
 			ats.MyIp = GetLocalIPv4(NetworkInterfaceType.Ethernet);
 			TxLen = ats.ToByteArray( TxArray, 300 );
-			IPEndPoint endPointTo = new IPEndPoint(IPAddress.Broadcast, this.ipPortNo  );
+			IPEndPoint endPointTo = new IPEndPoint(this.ipAddr, this.ipPortNo  );
 			try
 			{
 				sendingSocket.SendTo( TxArray, endPointTo );
@@ -849,7 +849,7 @@ namespace Cynero.VELTEVIK.SISCOM
 			ats.Netmask = pNewMask;
 			ats.HwCfg1 = (char)2;
 			TxLen = ats.ToByteArray( TxArray, 300 );
-			IPEndPoint endPointTo = new IPEndPoint(IPAddress.Broadcast, this.ipPortNo  );
+			IPEndPoint endPointTo = new IPEndPoint(this.ipAddr, this.ipPortNo  );
 			try
 			{
 				sendingSocket.SendTo( TxArray, endPointTo );
