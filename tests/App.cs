@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -27,9 +28,10 @@ namespace Tests
             File.WriteAllText(file, pDevices);
             string exe = Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "Devices.exe");
             devices = Process.Start(new ProcessStartInfo("mono", exe + " " + file) { UseShellExecute = false, RedirectStandardOutput = true });
-            while (devices.StandardOutput.ReadLine() != "ready") { }
-            devices.OutputDataReceived += (s, e) => { };
-            devices.BeginOutputReadLine();
+            string line;
+            while ((line = devices.StandardOutput.ReadLine()) != "ready")
+                Assert.True(line != null, "the device stand-in did not start");
+            new Thread(() => devices.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
 
             ManualResetEvent shown = new ManualResetEvent(false);
             ui = new Thread(() =>
@@ -101,6 +103,25 @@ namespace Tests
         {
             Button pressed = Find<Button>(dialog, button);
             Do(() => { pressed.PerformClick(); return 0; });
+        }
+
+        /// <summary>Types the file name into the open Save As dialog and presses Save.</summary>
+        public void SaveAs(string pFile)
+        {
+            Form dialog = null;
+            WaitFor(() => (dialog = Do(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Save As"))) != null);
+            Do(() =>
+            {
+                Control[] controls = All(dialog).ToArray();
+                controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = pFile;
+                controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                return 0;
+            });
+        }
+
+        static IEnumerable<Control> All(Control pParent)
+        {
+            return pParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         public static void WaitFor(Func<bool> condition)

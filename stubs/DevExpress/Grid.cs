@@ -27,6 +27,24 @@ namespace DevExpress.XtraGrid
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
 
+        // A binding source given its list after the grid was bound: bind again, to the list's properties.
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            var source = DataSource as BindingSource;
+            if (source != null)
+            {
+                source.DataSourceChanged -= Rebind;
+                source.DataSourceChanged += Rebind;
+            }
+        }
+
+        void Rebind(object sender, System.EventArgs e)
+        {
+            DataSource = null;
+            DataSource = sender;
+        }
+
         // Re-reads the rows; the list behind the binding source changes without notifications.
         public void RefreshDataSource()
         {
