@@ -26,7 +26,7 @@ namespace Tests
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, pDevices);
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "Devices.exe");
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices.exe");
             devices = Process.Start(new ProcessStartInfo("mono", exe + " " + file) { UseShellExecute = false, RedirectStandardOutput = true });
             string line;
             while ((line = devices.StandardOutput.ReadLine()) != "ready")
