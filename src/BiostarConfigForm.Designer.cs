@@ -66,7 +66,7 @@ namespace Cynero.VELTEVIK.SISCOM
             this.lblAddress.AutoSize = true;
             this.lblAddress.Location = new System.Drawing.Point(12, 70);
             this.lblAddress.Name = "lblAddress";
-            this.lblAddress.Text = "Device address";
+            this.lblAddress.Text = "Current IP";
             // 
             // txtAddress
             // 
