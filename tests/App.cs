@@ -27,10 +27,11 @@ namespace Tests
             string file = Path.GetTempFileName();
             File.WriteAllText(file, pDevices);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices.exe");
-            devices = Process.Start(new ProcessStartInfo("mono", exe + " " + file) { UseShellExecute = false, RedirectStandardOutput = true });
+            devices = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             string line;
             while ((line = devices.StandardOutput.ReadLine()) != "ready")
                 Assert.True(line != null, "the device stand-in did not start");
+            File.Delete(file);
             new Thread(() => devices.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
 
             ManualResetEvent shown = new ManualResetEvent(false);

@@ -25,8 +25,8 @@ namespace BioStarSDK
     public static class BSSDK
     {
         public const int BS_SUCCESS = 0;
-        public const int BS_ERR_NO_RESPONSE = -1;
-        public const int BS_ERR_FAILED = -2;
+        private const int BS_ERR_NO_RESPONSE = -1;
+        private const int BS_ERR_FAILED = -2;
         public const int BS_MAX_DEVICE = 64;
 
         private const int BIOSTAR_PORT = 1471;
