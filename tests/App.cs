@@ -66,6 +66,15 @@ namespace Tests
             Do(() => tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == text));
         }
 
+        /// <summary>Search on that tab, until the grid shows as many rows as the stand-in has devices of its kind.</summary>
+        public string[] Search(string tab, string grid, int count)
+        {
+            Tab(tab);
+            Click("Search");
+            WaitFor(() => Rows(grid).Length == count);
+            return Rows(grid);
+        }
+
         /// <summary>The grid's rows as shown, each as its cells in column order joined by '|'.</summary>
         public string[] Rows(string grid)
         {

@@ -38,9 +38,7 @@ namespace Tests
         {
             using (App app = new App(Devices))
             {
-                app.Click("Search");
-                App.WaitFor(() => app.Rows("grdSC1000").Length == 2);
-                Assert.Equal(new[] { "127.0.0.11|SN1001|Jumper off|RPLY", "127.0.0.12|SN1002|Jumper on|RPLY" }, app.Rows("grdSC1000").OrderBy(r => r));
+                Assert.Equal(new[] { "127.0.0.11|SN1001|Jumper off|RPLY", "127.0.0.12|SN1002|Jumper on|RPLY" }, app.Search("SC1000", "grdSC1000", 2).OrderBy(r => r));
             }
         }
 
@@ -49,9 +47,7 @@ namespace Tests
         {
             using (App app = new App(Devices))
             {
-                app.Click("Search");
-                App.WaitFor(() => app.Rows("grdSC1000").Length == 2);
-                int secured = Array.FindIndex(app.Rows("grdSC1000"), r => r.Contains("SN1001"));
+                int secured = Array.FindIndex(app.Search("SC1000", "grdSC1000", 2), r => r.Contains("SN1001"));
 
                 // The device with a security string gets the credentials encoded with it.
                 app.Select("grdSC1000", secured);
@@ -79,12 +75,9 @@ namespace Tests
         {
             using (App app = new App(Devices))
             {
-                app.Tab("SWIP");
-                app.Click("Search");
-                App.WaitFor(() => app.Rows("grdSWIP").Length == 2);
                 Assert.Equal(new[] {
                     "127.0.0.21|00:1A:2B:3C:4D:5E|127.0.0.1|255.0.0.0|SW-100|2.3|1.04",
-                    "127.0.0.22|00:1A:2B:3C:4D:5F|127.0.0.2|255.255.0.0|SW-200|3.1|2.00" }, app.Rows("grdSWIP").OrderBy(r => r));
+                    "127.0.0.22|00:1A:2B:3C:4D:5F|127.0.0.2|255.255.0.0|SW-200|3.1|2.00" }, app.Search("SWIP", "grdSWIP", 2).OrderBy(r => r));
             }
         }
 
@@ -93,10 +86,7 @@ namespace Tests
         {
             using (App app = new App(Devices))
             {
-                app.Tab("SWIP");
-                app.Click("Search");
-                App.WaitFor(() => app.Rows("grdSWIP").Length == 2);
-                int row = Array.FindIndex(app.Rows("grdSWIP"), r => r.Contains("00:1A:2B:3C:4D:5E"));
+                int row = Array.FindIndex(app.Search("SWIP", "grdSWIP", 2), r => r.Contains("00:1A:2B:3C:4D:5E"));
                 app.Select("grdSWIP", row);
                 app.Click("Change IP");
                 SWIPConfigForm dialog = app.Dialog<SWIPConfigForm>();
@@ -115,10 +105,7 @@ namespace Tests
         {
             using (App app = new App(Devices))
             {
-                app.Tab("Biostar");
-                app.Click("Search");
-                App.WaitFor(() => app.Rows("grdBiosstar").Length == 2);
-                Assert.Equal(new[] { "127.0.0.31|1001|Biostation", "127.0.0.32|1002|Bioentry plus" }, app.Rows("grdBiosstar").OrderBy(r => r));
+                Assert.Equal(new[] { "127.0.0.31|1001|Biostation", "127.0.0.32|1002|Bioentry plus" }, app.Search("Biostar", "grdBiosstar", 2).OrderBy(r => r));
             }
         }
 
@@ -127,10 +114,7 @@ namespace Tests
         {
             using (App app = new App(Devices))
             {
-                app.Tab("Biostar");
-                app.Click("Search");
-                App.WaitFor(() => app.Rows("grdBiosstar").Length == 2);
-                app.Select("grdBiosstar", Array.FindIndex(app.Rows("grdBiosstar"), r => r.StartsWith("127.0.0.32")));
+                app.Select("grdBiosstar", Array.FindIndex(app.Search("Biostar", "grdBiosstar", 2), r => r.StartsWith("127.0.0.32")));
                 app.Click("Change IP");
                 BiostarConfigForm dialog = app.Dialog<BiostarConfigForm>();
                 App.WaitFor(() => app.Do(() => app.Find<TextBox>(dialog, "txtMask").Text) == "255.0.0.0");
@@ -150,8 +134,7 @@ namespace Tests
         {
             using (App app = new App(Devices))
             {
-                app.Click("Search");
-                App.WaitFor(() => app.Rows("grdSC1000").Length == 2);
+                app.Search("SC1000", "grdSC1000", 2);
                 string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
                 app.Click("Save configuration");
                 app.SaveAs(file);
