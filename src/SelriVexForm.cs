@@ -378,12 +378,14 @@ namespace Cynero.VELTEVIK.SISCOM
                 // The list is cleared before the broadcast is sent so that every row afterwards
                 // comes from a reply to this search.
                 m_SC1000devices.Items.Clear();
+                RefreshGrid(grdSC1000);
                 bcs.Send("ECHO");
             }
 
             if (xtpDevman.SelectedTabPage == xtpSWIP)
             {
                 m_SWIPDevices.Items.Clear();
+                RefreshGrid(grdSWIP);
                 udps.Invite();
             }
 
@@ -393,6 +395,7 @@ namespace Cynero.VELTEVIK.SISCOM
                 // The Biostar search is synchronous and runs on the UI thread, so the wait cursor
                 // stays up until SearchDevices returns.
                 m_BiostarDevices.Items.Clear();
+                RefreshGrid(grdBiosstar);
 
                 int result = m_biostar.SearchDevices();
                 // A result of 0 means success. On any other result the list stays empty after the

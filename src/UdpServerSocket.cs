@@ -238,7 +238,7 @@ namespace Cynero.VELTEVIK.SISCOM
 				{
 					try
 					{
-						c = psMac.ToCharArray( i*3, 2 );
+						c = psMac.ToUpper().ToCharArray( i*3, 2 );
 						n = 0;
 						for( l=0; l<2; ++l )
 						{
@@ -261,7 +261,7 @@ namespace Cynero.VELTEVIK.SISCOM
 			{
 				System.Text.ASCIIEncoding asen= new System.Text.ASCIIEncoding();
 				byte[] ba = asen.GetBytes( pStr );
-				Buffer.BlockCopy( ba, 0, pChar, 0, ba.Length );				
+				Buffer.BlockCopy( ba, 0, pChar, 0, Math.Min( ba.Length, pChar.Length ) );				
 			}
 
 			private string ByteArrayToStr( byte[] pChar )
@@ -679,7 +679,8 @@ namespace Cynero.VELTEVIK.SISCOM
 			if (listenerSocket != null)        
 				listenerSocket.Close();
 
-			UdpReceiveThread.Abort();
+			if (UdpReceiveThread != null)
+				UdpReceiveThread.Abort();
 		}
 		
 		public void StartReceiveFrom()
@@ -844,9 +845,17 @@ namespace Cynero.VELTEVIK.SISCOM
 			ats.MyIp = GetLocalIPv4(NetworkInterfaceType.Ethernet);
 			ats.Mac = pMacAddress;
 			ats.Psw = pUserid + " " + pPassword + (char)0 ;
-			ats.NewIp = pNewip;
-			ats.Gateway = pNewGateway;
-			ats.Netmask = pNewMask;
+			try
+			{
+				ats.NewIp = pNewip;
+				ats.Gateway = pNewGateway;
+				ats.Netmask = pNewMask;
+			}
+			catch( FormatException e )
+			{
+				AddLog(e.Message);
+				return;
+			}
 			ats.HwCfg1 = (char)2;
 			TxLen = ats.ToByteArray( TxArray, 300 );
 			IPEndPoint endPointTo = new IPEndPoint(this.ipAddr, this.ipPortNo  );
@@ -862,7 +871,7 @@ namespace Cynero.VELTEVIK.SISCOM
 
         public static string GetLocalIPv4(NetworkInterfaceType _type)
         {
-            string output = "";
+            string output = IPAddress.Any.ToString();
             foreach (NetworkInterface item in NetworkInterface.GetAllNetworkInterfaces())
             {
                 if (item.NetworkInterfaceType == _type && item.OperationalStatus == OperationalStatus.Up)

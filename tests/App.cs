@@ -46,6 +46,9 @@ namespace Tests
             Assert.True(shown.WaitOne(30000), "the main window did not open");
         }
 
+        /// <summary>Stops the device stand-in, as when every device leaves the network.</summary>
+        public void StopDevices() { devices.Kill(); devices.WaitForExit(); }
+
         public T Do<T>(Func<T> f) { return (T)Form.Invoke(f); }
 
         public T Find<T>(Control parent, string name) where T : Control
@@ -146,7 +149,8 @@ namespace Tests
             if (ui.IsAlive)
                 Form.BeginInvoke((Action)Form.Close);
             ui.Join(10000);
-            devices.Kill();
+            if (!devices.HasExited)
+                devices.Kill();
         }
     }
 }

@@ -88,8 +88,15 @@ namespace Tests
             {
                 int row = Array.FindIndex(app.Search("SWIP", "grdSWIP", 2), r => r.Contains("00:1A:2B:3C:4D:5E"));
                 app.Select("grdSWIP", row);
+                // A mistyped address is not sent: the Debug-Log tells why.
                 app.Click("Change IP");
                 SWIPConfigForm dialog = app.Dialog<SWIPConfigForm>();
+                app.Fill(dialog, "txtIp", "127.0.0.300");
+                app.Press(dialog, "btnOK");
+                App.WaitFor(() => app.Log().Last().EndsWith("<SWIP> An invalid IP address was specified."));
+
+                app.Click("Change IP");
+                dialog = app.Dialog<SWIPConfigForm>();
                 app.Fill(dialog, "txtIp", "127.0.0.23");
                 app.Fill(dialog, "txtMask", "255.255.255.0");
                 app.Fill(dialog, "txtGateway", "127.0.0.254");
@@ -106,6 +113,10 @@ namespace Tests
             using (App app = new App(Devices))
             {
                 Assert.Equal(new[] { "127.0.0.31|1001|Biostation", "127.0.0.32|1002|Bioentry plus" }, app.Search("Biostar", "grdBiosstar", 2).OrderBy(r => r));
+                // Devices gone from the network leave no rows behind after the next search.
+                app.StopDevices();
+                app.Click("Search");
+                Assert.Empty(app.Rows("grdBiosstar"));
             }
         }
 

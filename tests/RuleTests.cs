@@ -39,6 +39,8 @@ namespace Tests
             sent.Model = "SW-100";
             sent.APver = "1.04";
             sent.Psw = "Admin swip";
+            // No Wi-Fi interface here: with none of the asked kind up, the host's address is 0.0.0.0.
+            sent.MyIp = UdpServerSocket.GetLocalIPv4(System.Net.NetworkInformation.NetworkInterfaceType.Wireless80211);
             byte[] packet = new byte[300];
             Assert.Equal(300, sent.ToByteArray(packet, 300));
             packet[108] = 3; // OS version: minor byte first, then major
@@ -47,6 +49,7 @@ namespace Tests
             UdpServerSocket.ATopStruct read = new UdpServerSocket.ATopStruct(packet);
             Assert.Equal(new object[] { UdpServerSocket.INVITE_ACK, "127.0.0.21", "127.0.0.1", "255.255.0.0", "00:1A:2B:3C:4D:5E", "SW-100", "1.04", "Admin swip", "2.3" },
                 new object[] { read.Cmd, read.RemIp, read.Gateway, read.Netmask, read.Mac, read.Model, read.APver, read.Psw, read.OSver });
+            Assert.Equal("0.0.0.0", read.MyIp);
             Assert.Equal(new byte[] { 127, 0, 0, 21 }, new[] { packet[12], packet[13], packet[14], packet[15] });
         }
 
