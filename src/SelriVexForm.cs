@@ -265,7 +265,7 @@ namespace Cynero.VELTEVIK.SISCOM
             udps.OnDataRecieved += new UdpServerSocket.DataRecievedEventHandler(UDPSocket_OnDataRecieved);
 
             m_biostar = new BioStar();
-            m_biostar.InitBioStar(1, 1471, "", 115200, 0, 1);
+            m_biostar.InitBioStar(BioStar.CONNECTION_LAN, 1471, "", 115200, 0, 1);
             bsBiostar.DataSource = m_BiostarDevices.Items;
         }
 
@@ -311,9 +311,9 @@ namespace Cynero.VELTEVIK.SISCOM
 
         private void UDPSocket_OnDataRecieved(object sender, UdpServerSocket.DataRecievedEventArgs e)
         {
-            // Only commands 1 and 3 carry device data. Every other command is ignored and leaves
+            // Only INVITE_ACK and ACK carry device data. Every other command is ignored and leaves
             // the grid untouched.
-            if (e.ATOPSTRUCT.Cmd == 1 || e.ATOPSTRUCT.Cmd == 3)
+            if (e.ATOPSTRUCT.Cmd == UdpServerSocket.INVITE_ACK || e.ATOPSTRUCT.Cmd == UdpServerSocket.ACK)
             {
                 SWIPDevice find = new SWIPDevice(e.ATOPSTRUCT.RemIp, e.ATOPSTRUCT.Mac, e.ATOPSTRUCT.Gateway, e.ATOPSTRUCT.Netmask,
                     e.ATOPSTRUCT.Model, e.ATOPSTRUCT.OSver, e.ATOPSTRUCT.APver);
@@ -398,9 +398,8 @@ namespace Cynero.VELTEVIK.SISCOM
                 RefreshGrid(grdBiosstar);
 
                 int result = m_biostar.SearchDevices();
-                // A result of 0 means success. On any other result the list stays empty after the
-                // Clear above.
-                if (result == 0) // search success
+                // On any result other than success the list stays empty after the Clear above.
+                if (result == BioStarSDK.BSSDK.BS_SUCCESS)
                     DisplayBiostarDevices();
 
                 Cursor.Current = Cursors.Default;
