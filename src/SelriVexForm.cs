@@ -273,9 +273,9 @@ namespace Cynero.VELTEVIK.SISCOM
         {
             // Serial number is the key for SC1000 devices. A reply for a serial already in the
             // list updates that row and never adds a second one.
-            SC1000Device later = FindSC1000(e.Serno);
+            SC1000Device known = FindSC1000(e.Serno);
            
-            if (later == null)
+            if (known == null)
             {
                 // Only a "RPLY" message adds a new device. A message from an unknown serial with
                 // any other text is not stored, though the grid is still refreshed.
@@ -289,8 +289,8 @@ namespace Cynero.VELTEVIK.SISCOM
             {
                 // An existing entry keeps its jumper and security string. Only the message and IP
                 // address come from the latest packet.
-                later.Message = e.Msg;
-                later.IpAddress = e.Ipaddress;
+                known.Message = e.Msg;
+                known.IpAddress = e.Ipaddress;
                 RefreshGrid(grdSC1000);
             }
         }
