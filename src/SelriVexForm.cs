@@ -144,11 +144,9 @@ namespace Cynero.VELTEVIK.SISCOM
 
             private string DevAddresstoIP(uint pDeviceAddr)
             {
-                string ip = "";
-
                 // Each octet is masked and shifted down to the range 0-255, so none of the four
                 // parts can go above 255.
-                ip = ((pDeviceAddr & 0x000000FF)).ToString() + ".";
+                string ip = ((pDeviceAddr & 0x000000FF)).ToString() + ".";
                 ip += ((pDeviceAddr & 0x0000FF00) >> 8).ToString() + ".";
                 ip += ((pDeviceAddr & 0x00FF0000) >> 16).ToString() + ".";
                 ip += ((pDeviceAddr & 0xFF000000) >> 24).ToString();

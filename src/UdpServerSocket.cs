@@ -231,8 +231,7 @@ namespace Cynero.VELTEVIK.SISCOM
 			private void StrToMac( string psMac, byte[] pMac )
 			{
 				int i;
-				char[] c;		
-				c = new char[2];
+				char[] c;
 				int n, l, d;
 				for( i=0; i<6; i++ )
 				{
@@ -268,7 +267,7 @@ namespace Cynero.VELTEVIK.SISCOM
 			{
 				char[] cr = new char[pChar.Length];
 				System.Text.Decoder d = System.Text.Encoding.ASCII.GetDecoder();
-				int charLen = d.GetChars( pChar, 0, pChar.Length, cr, 0 );
+				d.GetChars( pChar, 0, pChar.Length, cr, 0 );
 				System.String str1 = new System.String( cr );
 				return( str1.Trim( '\0' ) );
 			}
@@ -687,10 +686,9 @@ namespace Cynero.VELTEVIK.SISCOM
 		{
 			try
 			{
-				IPHostEntry localMachineInfo;
 				try
 				{
-					localMachineInfo = Dns.GetHostEntry(Dns.GetHostName());
+					Dns.GetHostEntry(Dns.GetHostName());
 				}
 				catch (Exception)
 				{
@@ -703,8 +701,7 @@ namespace Cynero.VELTEVIK.SISCOM
 				while (true)
 				{
 					byte[] buffer = new byte[1024];
-					IPEndPoint prt = new IPEndPoint(IPAddress.Any, this.ipPortNo);
-					EndPoint ept = (EndPoint)prt;
+					EndPoint ept = new IPEndPoint(IPAddress.Any, this.ipPortNo);
 					// This call waits (blocks) until the data is available on the network
 					int dataLenght = listenerSocket.ReceiveFrom( buffer, ref ept );
 					
@@ -787,10 +784,9 @@ namespace Cynero.VELTEVIK.SISCOM
 		public void Invite()
 		{
 			AddLog("Send <INVITE_REQ>");
-			IPHostEntry localMachineInfo;
 			try
 			{
-				localMachineInfo = Dns.GetHostEntry(Dns.GetHostName());
+				Dns.GetHostEntry(Dns.GetHostName());
 			}
 			catch (Exception)
 			{
@@ -824,10 +820,9 @@ namespace Cynero.VELTEVIK.SISCOM
 								 string pPassword )
 		{
 			AddLog("Send <SETUP_REQ>");
-			IPHostEntry localMachineInfo;
 			try
 			{
-				localMachineInfo = Dns.GetHostEntry(Dns.GetHostName());
+				Dns.GetHostEntry(Dns.GetHostName());
 			}
 			catch (Exception)
 			{
